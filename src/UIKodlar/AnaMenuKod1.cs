@@ -120,7 +120,7 @@ public class AnaMenuKod1 : UnityEngine.MonoBehaviour
         }
     }
 
-    public virtual void start()
+    public virtual void Start()
     {
         AnaMenu.SetActive(true);
         ZamanaKarsi.SetActive(false);
