@@ -157,7 +157,8 @@ static class Program
         coroutines.Clear();
         foreach (var (routine, wait) in waiting)
         {
-            if (wait - Time.deltaTime > 0f) coroutines.Add((routine, wait - Time.deltaTime));
+            float left = wait - Time.deltaTime;
+            if (left > 0f) coroutines.Add((routine, left));
             else Resume(routine);
         }
     }
