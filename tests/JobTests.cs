@@ -86,8 +86,16 @@ public class JobTests : EngineTest
         metin.metinENG = "Hello";
         PlayerPrefs.SetInt("DilAyari", 2);
         metin.Update();
+        metin.Update();
         Assert.Equal("Hello", metin.uiTextDosyasi.text);
         Assert.Equal(new[] { metin.sesENG, metin.sesGlobal, metin.sesEfekt }, AudioSource.played);
+        PlayerPrefs.SetInt("DilAyari", 1);
+        metin.Update();
+        Assert.Equal("Merhaba", metin.uiTextDosyasi.text);
+        Assert.Equal(6, AudioSource.played.Count);
+        metin.OnDisable();
+        metin.Update();
+        Assert.Equal(metin.sesTR, AudioSource.played[6]);
     }
 
     [Fact]
@@ -367,14 +375,14 @@ public class JobTests : EngineTest
     }
 
     [Fact]
-    public void Objects_turn_about_x_each_frame_and_about_y_by_their_speed()
+    public void Objects_turn_about_x_and_about_y_by_their_speed()
     {
         Time.deltaTime = 0.5f;
         var spinner = Wired<AxisSpinner>();
         spinner.hiz = 50f;
         spinner.Update();
         spinner.Update();
-        Assert.Equal(20f, spinner.transform.eulerAngles.x);
+        Assert.Equal(50f, spinner.transform.eulerAngles.x);
         Assert.Equal(0f, spinner.transform.eulerAngles.y);
         var gezegen = Wired<gezegen_donmesi>();
         gezegen.hiz = 90f;

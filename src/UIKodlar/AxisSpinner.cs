@@ -12,6 +12,6 @@ public class AxisSpinner : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        transform.Rotate(10f, 0 * hiz * Time.deltaTime, 0f);
+        transform.Rotate(hiz * Time.deltaTime, 0f, 0f);
     }
 }

@@ -18,27 +18,41 @@ public class Coklu_dil : UnityEngine.MonoBehaviour
     public AudioClip sesBRA;
     public AudioClip sesGlobal;
     public AudioClip sesEfekt;
+    private int calinanDil = -1;
     public virtual void Update()
     {
+        bool sesCal = PlayerPrefs.GetInt("DilAyari") != calinanDil;
+        calinanDil = PlayerPrefs.GetInt("DilAyari");
         if (PlayerPrefs.GetInt("DilAyari") == 1)
         {
             uiTextDosyasi.text = metinTR;
-            GetComponent<AudioSource>().PlayOneShot(sesTR);
+            if (sesCal)
+                GetComponent<AudioSource>().PlayOneShot(sesTR);
         }
 
         if (PlayerPrefs.GetInt("DilAyari") == 2)
         {
             uiTextDosyasi.text = metinENG;
-            GetComponent<AudioSource>().PlayOneShot(sesENG);
+            if (sesCal)
+                GetComponent<AudioSource>().PlayOneShot(sesENG);
         }
 
         if (PlayerPrefs.GetInt("DilAyari") == 3)
         {
             uiTextDosyasi.text = metinBRA;
-            GetComponent<AudioSource>().PlayOneShot(sesBRA);
+            if (sesCal)
+                GetComponent<AudioSource>().PlayOneShot(sesBRA);
         }
 
-        GetComponent<AudioSource>().PlayOneShot(sesGlobal);
-        GetComponent<AudioSource>().PlayOneShot(sesEfekt);
+        if (sesCal)
+        {
+            GetComponent<AudioSource>().PlayOneShot(sesGlobal);
+            GetComponent<AudioSource>().PlayOneShot(sesEfekt);
+        }
+    }
+
+    public virtual void OnDisable()
+    {
+        calinanDil = -1;
     }
 }
