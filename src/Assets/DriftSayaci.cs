@@ -28,14 +28,13 @@ public class DriftSayaci : MonoBehaviour
 
     public virtual void Update()
     {
-        bool a = true;
         if(PlayerPrefs.GetInt("Nos")==1)
 			this.Nos2x = true;
 
         if (PlayerPrefs.GetInt("Nos") == 0)
             this.Nos2x = false;
 
-        if((this.Nos2x == a)&&(PlayerPrefs.GetInt("driftyapiyormu")==1))
+        if(this.Nos2x && (PlayerPrefs.GetInt("driftyapiyormu")==1))
         {
             this.sayac += (2 * 2 * Time.deltaTime);
             this.SkorTEXT.text = ( this.sayac % 999999999999999L).ToString();

@@ -9,8 +9,7 @@ public class dilsecimi : UnityEngine.MonoBehaviour
     public GameObject kapatilacak;
     public virtual void Update()
     {
-        bool dilSecildi = true;
-        if (PlayerPrefs.HasKey("DilAyari") == dilSecildi)
+        if (PlayerPrefs.HasKey("DilAyari"))
         {
             kapatilacak.SetActive(true);
             Application.LoadLevel("plaka_girmeEkrani");

@@ -12,9 +12,8 @@ public class gezegen_donmesi : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        float y = gameObject.transform.eulerAngles.y + 1 * Time.deltaTime * hiz;
         Vector3 eulerAngles = gameObject.transform.eulerAngles;
-        eulerAngles.y = y;
+        eulerAngles.y += Time.deltaTime * hiz;
         gameObject.transform.eulerAngles = eulerAngles;
     }
 }
