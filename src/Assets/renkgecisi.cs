@@ -17,11 +17,11 @@ public class renkgecisi : MonoBehaviour
     public virtual void Update()
     {
         this.lerpProgress += (Time.deltaTime * this.rate);
-        ((Renderer) this.GetComponent<Renderer>()).material.color = Color.Lerp(this.colourStart, this.colourEnd, this.lerpProgress);
+        this.GetComponent<Renderer>().material.color = Color.Lerp(this.colourStart, this.colourEnd, this.lerpProgress);
         if (this.lerpProgress >= 1)
         {
             this.lerpProgress = 0;
-            this.colourStart = ((Renderer) this.GetComponent<Renderer>()).material.color;
+            this.colourStart = this.GetComponent<Renderer>().material.color;
             this.colourEnd = new Color(UnityEngine.Random.value, UnityEngine.Random.value, UnityEngine.Random.value);
         }
     }
